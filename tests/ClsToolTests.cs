@@ -63,11 +63,11 @@ namespace PrjShiyousyoMaker.Tests
 			}
 			try
 			{
-				ArrayList lstSke = ClsTool.GetListSkeDirectory();
+				Object[] lstSke = ClsTool.GetListSkeDirectory().ToArray();
 
-				Assert.Contains(Path.Combine(strBaseDir, lstName[0]), lstSke.ToArray());
-				Assert.DoesNotContain(Path.Combine(strBaseDir, lstName[1]), lstSke.ToArray());
-				Assert.DoesNotContain(Path.Combine(strBaseDir, lstName[2]), lstSke.ToArray());
+				Assert.Contains(Path.Combine(strBaseDir, lstName[0]), lstSke);
+				Assert.DoesNotContain(Path.Combine(strBaseDir, lstName[1]), lstSke);
+				Assert.DoesNotContain(Path.Combine(strBaseDir, lstName[2]), lstSke);
 			}
 			finally
 			{
