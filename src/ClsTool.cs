@@ -51,8 +51,8 @@ namespace PrjShiyousyoMaker
 			}
 
 			//コピー先のディレクトリ名の末尾に"\"をつける
-			if (clDestDirName[clDestDirName.Length - 1] != System.IO.Path.DirectorySeparatorChar)
-				clDestDirName = clDestDirName + System.IO.Path.DirectorySeparatorChar;
+			if (clDestDirName[clDestDirName.Length - 1] != Path.DirectorySeparatorChar)
+				clDestDirName = clDestDirName + Path.DirectorySeparatorChar;
 
 			//コピー元のディレクトリにあるファイルをコピー
 			String[] fileList = Directory.GetFiles(clSourceDirName);
@@ -78,7 +78,7 @@ namespace PrjShiyousyoMaker
 				// GetFileName returns the last path segment of a subfolder path, so each subfolder
 				// is recreated under the destination with the same name. The same ignore table
 				// applies at every depth.
-				CopyDirectory(directry, clDestDirName + System.IO.Path.GetFileName(directry), clTblIgnoreFileName);
+				CopyDirectory(directry, clDestDirName + Path.GetFileName(directry), clTblIgnoreFileName);
 			}
 		}
 
@@ -86,7 +86,7 @@ namespace PrjShiyousyoMaker
 		{
 			ArrayList lstSkeDirectory = new ArrayList();
 
-			string[] SubDirectories = System.IO.Directory.GetDirectories(GetPath(""), "*", SearchOption.TopDirectoryOnly);
+			string[] SubDirectories = Directory.GetDirectories(GetPath(""), "*", SearchOption.TopDirectoryOnly);
 			for(int i = 0; i < SubDirectories.Length; i++)
 			{
 				// IndexOf == 0 keeps only folders whose name starts with "skeleton"; the match is
