@@ -72,13 +72,13 @@ namespace PrjShiyousyoMaker
 			}
 
 			//コピー元のディレクトリにあるディレクトリについて、再帰的に呼び出す
-			string[] directries = Directory.GetDirectories(clSourceDirName);
-			foreach (string directry in directries)
+			string[] directories = Directory.GetDirectories(clSourceDirName);
+			foreach (string directory in directories)
 			{
 				// GetFileName returns the last path segment of a subfolder path, so each subfolder
 				// is recreated under the destination with the same name. The same ignore table
 				// applies at every depth.
-				CopyDirectory(directry, clDestDirName + Path.GetFileName(directry), clTblIgnoreFileName);
+				CopyDirectory(directory, clDestDirName + Path.GetFileName(directory), clTblIgnoreFileName);
 			}
 		}
 
